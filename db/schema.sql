@@ -128,7 +128,7 @@ create table w_syukin_keshi (
 );
 
 -- 支払の登録：p = {"fields": {項目: 値}, "grids": {グリッド: [{列: 値}]}}。
--- syukin_no が空なら採番して追加、あれば更新（明細は old_flg を立てて新しい行を追加）。支払No. を返す。
+-- syukin_no が空なら採番して追加、あれば更新（送られたグリッドの明細は old_flg を立てて新しい行を追加）。支払No. を返す。
 create function save_syukin(p jsonb) returns integer language plpgsql as $$
 declare
     f t_syukin;
@@ -141,8 +141,9 @@ begin
     if no is null then
         insert into t_syukin (seikyu_flg) values ('0') returning syukin_no into no;
     else
-        update t_syukin_kbn set old_flg = '1' where syukin_no = no;
-        update t_syukin_keshi set old_flg = '1' where syukin_no = no;
+        -- 明細は送られたグリッドの分だけ入れ替える
+        update t_syukin_kbn set old_flg = '1' where syukin_no = no and p->'grids' ? 'grdList_kbn';
+        update t_syukin_keshi set old_flg = '1' where syukin_no = no and p->'grids' ? 'grdList_keshi';
     end if;
     update t_syukin set syukin_ymd = f.syukin_ymd, input_ymd = f.input_ymd, sir_cd = f.sir_cd, sir_no = f.sir_no,
         syukin_kbn = f.syukin_kbn, syukin_gaku = f.syukin_gaku, tesuryo = f.tesuryo, cyosei_gaku = f.cyosei_gaku,

@@ -88,6 +88,10 @@ namespace torrelio
                     CellCommitted(this, e.RowIndex, Columns[e.ColumnIndex].Name);
                 }
             };
+            CellContentClick += (s, e) =>
+            {
+                if (CellDirtyHandled && Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn) EndEdit();
+            };
             CellDoubleClick += (s, e) =>
             {
                 if (e.RowIndex >= 0) raiseSelectRow(e.RowIndex);

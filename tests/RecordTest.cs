@@ -132,47 +132,55 @@ namespace tests
             }
         }
 
+        private static string createPayment()
+        {
+            return Screen.scalar("select save_syukin(@data::jsonb)", "data",
+                "{\"fields\":{\"sir_cd\":\"1002\",\"syukin_gaku\":\"33000\",\"total_gaku\":\"33000\"},"
+                + "\"grids\":{\"grdList_kbn\":[{\"syukin_kbn\":\"02\",\"syukin_gaku\":\"33000\"}],"
+                + "\"grdList_keshi\":[{\"select_flg\":\"1\",\"sir_no\":\"100004\",\"keshi_gaku\":\"33000\"}]}}");
+        }
+
         [Fact]
         public void changeAndSaveOnBothScreens()
         {
-            using (Screen s = new Screen().open(new BASV0240(), new Hashtable { { "syukin_no", "1" } }))
+            string no = createPayment();
+            using (Screen s = new Screen().open(new BASV0240(), new Hashtable { { "syukin_no", no } }))
             {
                 s.type("biko", "変更しました");
                 s.type("tesuryo", "440");
                 s.press("btnF10");
                 Assert.Equal(new[] { "COMMON_01", "COMMON_02" }, s.asked);
             }
-            using (Screen s = new Screen().open(new BASV0240(), new Hashtable { { "syukin_no", "1" } }))
+            using (Screen s = new Screen().open(new BASV0240(), new Hashtable { { "syukin_no", no } }))
             {
                 Assert.Equal("変更しました", s.field("biko"));
-                Assert.Equal("50440", s.field("total_gaku"));
+                Assert.Equal("33440", s.field("total_gaku"));
             }
-            using (Screen s = new Screen().open(new BASV0242(), new Hashtable { { "syukin_no", "2" } }))
+            using (Screen s = new Screen().open(new BASV0242(), new Hashtable { { "syukin_no", no } }))
             {
                 s.edit("grdList_kbn", 0, "syukin_gaku", "10000");
-                s.edit("grdList_kbn", 1, "syukin_gaku", "30000");
+                s.edit("grdList_kbn", 1, "syukin_gaku", "23000");
                 s.type("biko", "分割");
                 s.press("btnF10");
                 Assert.Equal(new[] { "COMMON_01", "COMMON_02" }, s.asked);
                 Assert.Equal("10000", s.cell("grdList_kbn", 0, "syukin_gaku"));
             }
-            Assert.Equal("01:10000,02:30000", Screen.scalar(
-                "select string_agg(syukin_kbn || ':' || syukin_gaku, ',' order by syukin_kbn) from t_syukin_kbn where syukin_no = 2"));
+            Assert.Equal("01:10000,02:23000", Screen.scalar("select string_agg(syukin_kbn || ':' || syukin_gaku, ',' order by syukin_kbn)"
+                + " from t_syukin_kbn where syukin_no = @no::integer", "no", no));
             Assert.Equal("0", Screen.scalar("select count(*) from t_syukin_kbn where old_flg = '1'"));
-            Assert.Equal("100003:40000", Screen.scalar("select sir_no || ':' || keshi_gaku from t_syukin_keshi where syukin_no = 2"));
-            using (Screen s = new Screen().open(new BASV0242(), new Hashtable { { "syukin_no", "2" } }))
+            Assert.Equal("100004:33000", Screen.scalar("select sir_no || ':' || keshi_gaku from t_syukin_keshi where syukin_no = @no::integer", "no", no));
+            using (Screen s = new Screen().open(new BASV0242(), new Hashtable { { "syukin_no", no } }))
             {
                 Assert.Equal("分割", s.field("biko"));
-                Assert.Equal("30000", s.cell("grdList_kbn", 1, "syukin_gaku"));
+                Assert.Equal("23000", s.cell("grdList_kbn", 1, "syukin_gaku"));
             }
+            Screen.sql("select delete_syukin(@no::integer)", "no", no);
         }
 
         [Fact]
         public void deletePaymentOnBothScreens()
         {
-            string no = Screen.scalar("select save_syukin(@data::jsonb)", "data",
-                "{\"fields\":{\"sir_cd\":\"1002\",\"total_gaku\":\"33000\"},\"grids\":{\"grdList_kbn\":[{\"syukin_kbn\":\"01\",\"syukin_gaku\":\"33000\"}],"
-                + "\"grdList_keshi\":[{\"select_flg\":\"1\",\"sir_no\":\"100004\",\"keshi_gaku\":\"33000\"}]}}");
+            string no = createPayment();
             using (Screen s = new Screen().open(new BASV0242(), new Hashtable { { "syukin_no", no } }))
             {
                 Assert.True(s.cell("grdList_keshi", 1, "select_flg") == "1");

@@ -74,8 +74,15 @@ namespace tests
             BaseGrid g = grid(gridName);
             g.CurrentCell = g.Rows[row].Cells[col];
             g.BeginEdit(true);
-            if (g.EditingControl != null) g.EditingControl.Text = Convert.ToString(value);
-            else g.CurrentCell.Value = value;
+            if (g.EditingControl != null)
+            {
+                g.EditingControl.Text = Convert.ToString(value);
+            }
+            else
+            {
+                ((IDataGridViewEditingCell)g.CurrentCell).EditingCellFormattedValue = value;
+                ((IDataGridViewEditingCell)g.CurrentCell).EditingCellValueChanged = true;
+            }
             g.EndEdit();
             Application.DoEvents();
         }
