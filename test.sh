@@ -16,7 +16,7 @@ fi
 pg_ctlcluster 15 main status >/dev/null 2>&1 || pg_ctlcluster 15 main start
 su postgres -c "psql -qtAc \"select 1 from pg_roles where rolname = 'torrelio'\"" | grep -q 1 \
     || su postgres -c "psql -qc \"create role torrelio login password 'torrelio'\""
-su postgres -c "dropdb --if-exists torrelio && createdb -O torrelio torrelio"
+su postgres -c "dropdb --if-exists --force torrelio && createdb -O torrelio torrelio"
 PGPASSWORD=torrelio psql -h localhost -U torrelio -d torrelio -q -v ON_ERROR_STOP=1 -f db/schema.sql -f db/data.sql
 
 dotnet build tests/tests.csproj -nologo -v q

@@ -30,9 +30,8 @@ namespace torrelio
             eig_cd.NameObject = eig_nm;
             btnCopy.Visible = false;
             btnSF10.Visible = false;
+            ClientSize = new Size(789, 240);
             pnlfooter.Location = new Point(0, 200);
-            pnlfooter.Size = new Size(670, 40);
-            ClientSize = new Size(670, 240);
             Name = "BASV1030";
             Text = "仕入先マスタ";
             logic = new RegistMainteLogic(this);

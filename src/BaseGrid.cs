@@ -76,7 +76,17 @@ namespace torrelio
         public BaseGrid()
         {
             CellBeginEdit += (s, e) => editing = true;
-            CellEndEdit += (s, e) => editing = false;
+            CellEndEdit += (s, e) =>
+            {
+                editing = false;
+                DataGridViewCell cell = Rows[e.RowIndex].Cells[e.ColumnIndex];
+                decimal d;
+                if (Columns[e.ColumnIndex].ValueType == typeof(decimal) && cell.Value is string
+                    && decimal.TryParse(((string)cell.Value).Replace(",", ""), NumberStyles.Number, CultureInfo.InvariantCulture, out d))
+                {
+                    cell.Value = d;
+                }
+            };
             CurrentCellDirtyStateChanged += (s, e) =>
             {
                 if (CellDirtyHandled && IsCurrentCellDirty) CommitEdit(DataGridViewDataErrorContexts.Commit);

@@ -20,7 +20,7 @@ namespace torrelio
         public BaseSearchForm()
         {
             Name = GetType().Name;
-            Font = new Font("IPAGothic", 9F);
+            Font = new Font("IPAPGothic", 9F);
             ClientSize = new Size(520, 330);
             StartPosition = FormStartPosition.CenterParent;
             grdList = new BaseGrid();

@@ -24,7 +24,7 @@ namespace torrelio
 
         private string committedValue = "";
 
-        /// <summary>利用者の入力で値が変わり、項目を離れたとき</summary>
+        /// <summary>利用者が入力した（または値が変わった）項目を離れたとき</summary>
         public event EventHandler ValueCommitted;
 
         public bool AlignManualMode { get; set; }
@@ -95,8 +95,10 @@ namespace torrelio
         {
             base.OnValidated(e);
             string before = committedValue;
+            bool typed = Modified;
             Value = Value;
-            if (Value != before && ValueCommitted != null)
+            Modified = false;
+            if ((typed || Value != before) && ValueCommitted != null)
             {
                 ValueCommitted(this, EventArgs.Empty);
             }

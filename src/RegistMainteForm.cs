@@ -23,7 +23,7 @@ namespace torrelio
 
         public RegistMainteForm()
         {
-            Font = new Font("IPAGothic", 9F);
+            Font = new Font("IPAPGothic", 9F);
             btnCreate = createButton("btnCreate", "新規", 5, 3, 55);
             btnUpdate = createButton("btnUpdate", "修正", 62, 3, 55);
             btnCopy = createButton("btnCopy", "複写", 119, 3, 55);

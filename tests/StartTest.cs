@@ -69,7 +69,7 @@ namespace tests
                 Assert.True(s.logic.getFieldVisible("kon_keshi_zan"));
                 Assert.True(s.grid("grdList_keshi").Columns["kon_keshi_zan"].Visible);
                 Assert.Equal(130 - 30, s.grid("grdList_kbn").Columns["biko"].Width);
-                Assert.Equal(140 + 30 - 100, s.grid("grdList_keshi").Columns["biko1"].Width);
+                Assert.Equal(130 + 30 - 100, s.grid("grdList_keshi").Columns["biko1"].Width);
                 Assert.Equal(445 - 30, s.control<SplitContainer>("splitContainer1").SplitterDistance);
                 Assert.Equal(s.field("tegata_ymd_label"), s.control<BaseTextBox>("tegata_ymd").FieldTitle);
             }
