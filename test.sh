@@ -20,7 +20,8 @@ su postgres -c "dropdb --if-exists --force torrelio && createdb -O torrelio torr
 PGPASSWORD=torrelio psql -h localhost -U torrelio -d torrelio -q -v ON_ERROR_STOP=1 -f db/schema.sql -f db/data.sql
 
 dotnet build tests/tests.csproj -nologo -v q
-runner="${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
+packages=$(dotnet nuget locals global-packages --list | sed 's/^global-packages: //')
+runner="$packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
 status=0
 xvfb-run -a -s "-screen 0 1280x1024x24" mono "$runner" tests/bin/Debug/net48/tests.dll -noshadow | tee /tmp/torrelio-tests.log || status=$?
 grep -o "Total: [0-9]*, Errors: [0-9]*, Failed: [0-9]*" /tmp/torrelio-tests.log | tail -1 \

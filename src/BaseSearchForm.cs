@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using torrelio.data.entity;
@@ -50,7 +51,7 @@ namespace torrelio
         {
             if (codeList != null)
             {
-                grdList.setColumns(new System.Collections.Generic.List<ScreenDefinition.GridColumn> {
+                grdList.setColumns(new List<ScreenDefinition.GridColumn> {
                     new ScreenDefinition.GridColumn { id = "code", title = "コード", width = 100, kind = "text" },
                     new ScreenDefinition.GridColumn { id = "name", title = "名称", width = 380, kind = "text" } });
                 keyColumn = "code";
@@ -59,7 +60,7 @@ namespace torrelio
             else
             {
                 ScreenDefinition def = ScreenDefinition.load(Name);
-                grdList.setColumns((System.Collections.Generic.List<ScreenDefinition.GridColumn>)def.grids["grdList"]);
+                grdList.setColumns((List<ScreenDefinition.GridColumn>)def.grids["grdList"]);
                 keyColumn = def.key;
                 grdList.fillRows(DbUtil.selectList(def.getScript("list"), initValues ?? new Hashtable()));
             }

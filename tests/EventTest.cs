@@ -76,7 +76,8 @@ namespace tests
                 s.type("sir_no", "");
                 int count = 0;
                 Screen.whenShown<BASV8030>(f => { count = ((BaseGrid)f.Controls["grdList"]).Rows.Count; Screen.choose(f, "sir_cd", "1002"); });
-                s.press("btn_sir_cd");
+                s.form.ActiveControl = s.control<Control>("sir_cd");
+                s.press("btnF09");
                 Assert.Equal(4, count);
                 Assert.Equal("関東工業株式会社", s.field("sir_nm"));
             }

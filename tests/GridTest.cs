@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Reflection;
 using System.Windows.Forms;
 using torrelio;
 using Xunit;
@@ -133,6 +134,14 @@ namespace tests
             }
         }
 
+        private static void doubleClick(BaseGrid grid, int row)
+        {
+            grid.CurrentCell = grid.Rows[row].Cells[0];
+            typeof(DataGridView).GetMethod("OnCellDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(grid, new object[] { new DataGridViewCellEventArgs(0, row) });
+            Application.DoEvents();
+        }
+
         [Fact]
         public void slipModeShowsTheSlipAndItsOtherPayments()
         {
@@ -158,14 +167,11 @@ namespace tests
                 Assert.Equal(1, den.Rows.Count);
                 Assert.Equal("1", s.cell("grdList_den", 0, "syukin_no"));
                 s.answers["COMMON_04"] = DialogResult.No;
-                den.CurrentCell = den.Rows[0].Cells[0];
-                ((BASV0242Logic)s.logic).selectOtherDen();
-                Application.DoEvents();
+                doubleClick(den, 0);
                 Assert.Equal(new[] { "COMMON_04" }, s.asked);
                 Assert.Equal("新規", s.field("mode_disp"));
                 s.answers["COMMON_04"] = DialogResult.Yes;
-                ((BASV0242Logic)s.logic).selectOtherDen();
-                Application.DoEvents();
+                doubleClick(den, 0);
                 Assert.Equal("修正", s.field("mode_disp"));
                 Assert.Equal("1", s.field("syukin_no"));
                 Assert.Equal("0", Convert.ToString(den.Rows.Count));
