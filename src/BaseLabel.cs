@@ -1,3 +1,4 @@
+using System;
 using System.Windows.Forms;
 
 namespace torrelio
@@ -17,6 +18,12 @@ namespace torrelio
         {
             get { return Text; }
             set { Text = value; }
+        }
+
+        /// <summary>Mono は高さに収まらない行を描かないので、文字より低いラベルは1行の高さにする</summary>
+        protected override void SetBoundsCore(int x, int y, int width, int height, BoundsSpecified specified)
+        {
+            base.SetBoundsCore(x, y, width, Math.Max(height, Font.Height + 1), specified);
         }
     }
 }

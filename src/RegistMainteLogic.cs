@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Drawing;
 using System.Globalization;
 using System.Text;
 using System.Text.RegularExpressions;
@@ -84,6 +85,8 @@ namespace torrelio
             preInitCustom();
             foreach (Control c in allControls(thisForm))
             {
+                // 画面のフォント（ＭＳ ゴシックなど）が無い環境では、同じ大きさ・太さの IPAGothic で表示する
+                if (c.Font.Name != c.Font.OriginalFontName) c.Font = new Font("IPAGothic", c.Font.Size, c.Font.Style);
                 if (c is BaseGrid)
                 {
                     BaseGrid grid = (BaseGrid)c;
