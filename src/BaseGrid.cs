@@ -80,16 +80,7 @@ namespace torrelio
             {
                 editing = false;
                 DataGridViewCell cell = Rows[e.RowIndex].Cells[e.ColumnIndex];
-                decimal d;
-                if (Columns[e.ColumnIndex].ValueType == typeof(decimal) && cell.Value is string
-                    && decimal.TryParse(((string)cell.Value).Replace(",", ""), NumberStyles.Number, CultureInfo.InvariantCulture, out d))
-                {
-                    cell.Value = d;
-                }
-            };
-            CurrentCellDirtyStateChanged += (s, e) =>
-            {
-                if (CellDirtyHandled && IsCurrentCellDirty) CommitEdit(DataGridViewDataErrorContexts.Commit);
+                if (cell.Value is string) cell.Value = cellValue(Columns[e.ColumnIndex], (string)cell.Value);
             };
             CellValueChanged += (s, e) =>
             {
@@ -141,23 +132,19 @@ namespace torrelio
                 foreach (DataGridViewColumn col in Columns)
                 {
                     string value = row[col.Name] as string;
-                    if (value == null) continue;
-                    decimal d;
-                    if (col is DataGridViewCheckBoxColumn)
-                    {
-                        gridRow.Cells[col.Index].Value = "1".Equals(value);
-                    }
-                    else if (col.ValueType == typeof(decimal) && decimal.TryParse(value, NumberStyles.Number, CultureInfo.InvariantCulture, out d))
-                    {
-                        gridRow.Cells[col.Index].Value = d;
-                    }
-                    else
-                    {
-                        gridRow.Cells[col.Index].Value = value;
-                    }
+                    if (value != null) gridRow.Cells[col.Index].Value = cellValue(col, value);
                 }
             }
             if (CountObject != null) CountObject.Text = rows.Count.ToString();
+        }
+
+        /// <summary>文字列を列の種類の値にする（金額は decimal、チェックは bool）</summary>
+        private static object cellValue(DataGridViewColumn col, string value)
+        {
+            decimal d;
+            if (col is DataGridViewCheckBoxColumn) return "1".Equals(value);
+            if (col.ValueType == typeof(decimal) && decimal.TryParse(value.Replace(",", ""), NumberStyles.Number, CultureInfo.InvariantCulture, out d)) return d;
+            return value;
         }
 
         /// <summary>セルの値の文字列。空・未チェックは ""、チェックは "1"。</summary>
