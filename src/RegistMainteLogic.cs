@@ -331,8 +331,9 @@ namespace torrelio
             foreach (string col in columns)
             {
                 grid.Columns[col].Visible = visible;
+                if (!resize) continue;
                 DataGridViewColumn last = grid.Columns.GetLastColumn(DataGridViewElementStates.Visible, DataGridViewElementStates.None);
-                if (resize && last != null) last.Width += visible ? -grid.Columns[col].Width : grid.Columns[col].Width;
+                if (last != null) last.Width += visible ? -grid.Columns[col].Width : grid.Columns[col].Width;
             }
         }
 
@@ -463,7 +464,7 @@ namespace torrelio
             {
                 foreach (Control c in allControls(thisForm))
                 {
-                    if (c is BaseTextBox || c is BaseComboBox || c is BaseCheckBox) setSessionLocalString(c.Name, getFieldString(c.Name));
+                    if (isInputField(c)) setSessionLocalString(c.Name, getFieldString(c.Name));
                 }
             }
             ArrayList rows = executeInTransaction("regist");
@@ -481,6 +482,12 @@ namespace torrelio
             search();
         }
 
+        /// <summary>値を登録する入力項目（テキスト・コンボ・チェック）</summary>
+        private static bool isInputField(Control c)
+        {
+            return c is BaseTextBox || c is BaseComboBox || c is BaseCheckBox;
+        }
+
         /// <summary>項目と各グリッドの行を JSON にする（登録の関数へ渡す）</summary>
         private string toJson()
         {
@@ -488,7 +495,7 @@ namespace torrelio
             string sep = "";
             foreach (Control c in allControls(thisForm))
             {
-                if (!(c is BaseTextBox || c is BaseComboBox || c is BaseCheckBox)) continue;
+                if (!isInputField(c)) continue;
                 json.Append(sep).Append(quote(c.Name)).Append(':').Append(quote(getFieldString(c.Name)));
                 sep = ",";
             }
