@@ -128,15 +128,17 @@ create table w_syukin_keshi (
 );
 
 -- 支払の登録：p = {"fields": {項目: 値}, "grids": {グリッド: [{列: 値}]}}。
--- syukin_no が空なら採番して追加、あれば更新（送られたグリッドの明細は old_flg を立てて新しい行を追加）。支払No. を返す。
+-- syukin_no が空なら採番して追加、あれば更新（送られない列は元の値のまま、送られたグリッドの明細は old_flg を立てて新しい行を追加）。
+-- 空の値は null。支払No. を返す。
 create function save_syukin(p jsonb) returns integer language plpgsql as $$
 declare
     f t_syukin;
     no integer;
     r jsonb;
 begin
-    f := jsonb_populate_record(null::t_syukin,
-        (select coalesce(jsonb_object_agg(key, value), '{}') from jsonb_each(p->'fields') where value <> '""'));
+    select * into f from t_syukin where syukin_no = nullif(p->'fields'->>'syukin_no', '')::integer;
+    f := jsonb_populate_record(f, (select coalesce(jsonb_object_agg(key, case when value = '""' then 'null' else value end), '{}')
+        from jsonb_each(p->'fields')));
     no := f.syukin_no;
     if no is null then
         insert into t_syukin (seikyu_flg) values ('0') returning syukin_no into no;

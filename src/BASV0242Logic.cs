@@ -317,6 +317,9 @@ namespace torrelio
                 totalGaku -= futanGaku;
                 if (keshiZan != totalGaku) return;
 
+                // Rows already ticked are cleared first so that each row takes its full
+                // outstanding amount again.
+                keshiClear();
                 BaseGrid keshiGrid = (BaseGrid)thisForm.getControl("grdList_keshi");
                 foreach (DataGridViewRow row in keshiGrid.Rows)
                 {

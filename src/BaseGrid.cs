@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Drawing;
 using System.Globalization;
 using System.Windows.Forms;
@@ -109,6 +110,7 @@ namespace torrelio
                 DataGridViewColumn col = "check".Equals(def.kind) ? (DataGridViewColumn)new DataGridViewCheckBoxColumn() : new DataGridViewTextBoxColumn();
                 if ("money".Equals(def.kind))
                 {
+                    col.CellTemplate = new MoneyCell();
                     col.ValueType = typeof(decimal);
                     col.DefaultCellStyle.Format = "#,0";
                     col.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
@@ -125,6 +127,9 @@ namespace torrelio
         /// <summary>行を入れ替える。値は列の種類に合わせる（金額は decimal、チェックは bool）。</summary>
         public void fillRows(ArrayList rows)
         {
+            // 編集中のセルは取り消してから（Mono の Esc は CellEndEdit を起こさず editing が残る）。読込は入力に数えない。
+            CancelEdit();
+            editing = false;
             Rows.Clear();
             foreach (Hashtable row in rows)
             {
@@ -136,6 +141,15 @@ namespace torrelio
                 }
             }
             if (CountObject != null) CountObject.Text = rows.Count.ToString();
+        }
+
+        /// <summary>金額のセル：空にした値は空（Mono は "" を decimal にできない）</summary>
+        private class MoneyCell : DataGridViewTextBoxCell
+        {
+            public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle, TypeConverter formattedValueTypeConverter, TypeConverter valueTypeConverter)
+            {
+                return "".Equals(formattedValue) ? null : base.ParseFormattedValue(formattedValue, cellStyle, formattedValueTypeConverter, valueTypeConverter);
+            }
         }
 
         /// <summary>文字列を列の種類の値にする（金額は decimal、チェックは bool）</summary>

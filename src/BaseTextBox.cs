@@ -53,7 +53,7 @@ namespace torrelio
         public decimal MaxValue { get; set; }
         public decimal MinValue { get; set; }
         /// <summary>コードの名称を表示する項目</summary>
-        public Control NameObject { get; set; }
+        public BaseTextBox NameObject { get; set; }
         /// <summary>コード一覧を絞り込む親項目（その項目名の列で絞る）</summary>
         public Control ParentCode { get; set; }
         public bool ParentConnectMode { get; set; }
@@ -115,7 +115,7 @@ namespace torrelio
         {
             if (NameObject == null || String.IsNullOrEmpty(CodeKbn) || !Created) return;
             string parent = ParentCode == null ? null : ((BaseTextBox)ParentCode).Value;
-            NameObject.Text = String.IsNullOrEmpty(Value) ? "" : CodeUtil.getName(CodeKbn, Value, ParentCode == null ? null : ParentCode.Name, parent);
+            NameObject.Value = String.IsNullOrEmpty(Value) ? "" : CodeUtil.getName(CodeKbn, Value, ParentCode == null ? null : ParentCode.Name, parent);
         }
     }
 }

@@ -21,7 +21,7 @@ namespace torrelio
                 MessageUtil.showMessage("SYSTEM_01");
                 return 1;
             }
-            Form screen = null;
+            BaseEntryForm screen = null;
             try
             {
                 screen = AssemblyUtil.createInstance(args[0]) as BaseEntryForm;
@@ -29,7 +29,8 @@ namespace torrelio
             catch (MissingMethodException)
             {
             }
-            if (screen == null)
+            // ロジックを持たない基底の画面クラスは画面ではない
+            if (screen == null || screen.logic == null)
             {
                 MessageUtil.showMessage("SYSTEM_02");
                 return 1;

@@ -85,7 +85,12 @@ namespace torrelio
                 : keyData == Keys.F10 ? btnF10 : keyData == (Keys.Shift | Keys.F10) ? btnSF10 : keyData == Keys.F12 ? btnF12 : null;
             if (btn != null)
             {
-                if (btn.Enabled && btn.Visible) btn.PerformClick();
+                if (btn.Enabled && btn.Visible)
+                {
+                    // 入力中の項目・セルは、離れたときと同じく確定してから
+                    logic.commitEdit();
+                    btn.PerformClick();
+                }
                 return true;
             }
             if (keyData == Keys.Enter && !(ActiveControl is TextBox && ((TextBox)ActiveControl).Multiline))

@@ -231,9 +231,11 @@ namespace torrelio
             return c;
         }
 
+        /// <summary>項目の値。画面に無い項目は ""。</summary>
         public string getFieldString(string fieldId)
         {
-            Control c = getField(fieldId);
+            Control c = thisForm.getControl(fieldId);
+            if (c == null) return "";
             if (c is BaseTextBox) return ((BaseTextBox)c).Value;
             if (c is BaseComboBox) return ((BaseComboBox)c).Value;
             if (c is CheckBox) return ((CheckBox)c).Checked ? "1" : "0";
@@ -290,6 +292,17 @@ namespace torrelio
             }
         }
 
+        /// <summary>入力中のテキスト・セルを、離れたときと同じく確定する（イベントを起こし、変更に数える）</summary>
+        public void commitEdit()
+        {
+            foreach (Control c in allControls(thisForm))
+            {
+                BaseGrid grid = c as BaseGrid;
+                if (grid != null && grid.IsCurrentCellInEditMode && !Equals(grid.CurrentCell.EditedFormattedValue, grid.CurrentCell.FormattedValue)) grid.EndEdit();
+                else if (c is BaseTextBox && c.Focused) ((BaseTextBox)c).commitValue(c.Text);
+            }
+        }
+
         private void clearFields()
         {
             foreach (Control c in allControls(thisForm))
@@ -297,7 +310,7 @@ namespace torrelio
                 if (c is BaseTextBox) ((BaseTextBox)c).Value = ((BaseTextBox)c).DefaultValue;
                 else if (c is BaseComboBox) ((BaseComboBox)c).Value = "";
                 else if (c is BaseCheckBox) ((BaseCheckBox)c).Checked = false;
-                else if (c is BaseGrid) ((BaseGrid)c).Rows.Clear();
+                else if (c is BaseGrid) ((BaseGrid)c).fillRows(new ArrayList());
             }
             unlock();
         }

@@ -61,7 +61,7 @@ namespace tests
         [Fact]
         public void lookUpsPutTheChosenKeyInTheField()
         {
-            using (Screen s = new Screen().open(new BASV0240()))
+            using (Screen s = new Screen().with("msir-eig", "1").open(new BASV0240()))
             {
                 Screen.whenShown<BASV0420>(f => Screen.choose(f, "sir_no", "100007"));
                 s.press("btn_search_sir_no");

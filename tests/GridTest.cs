@@ -108,6 +108,53 @@ namespace tests
                 Assert.Equal("48000", s.cell("grdList_keshi", 0, "keshi_gaku"));
                 Assert.Equal("33000", s.cell("grdList_keshi", 1, "keshi_gaku"));
                 Assert.Equal("0", s.field("sashihiki"));
+                s.press("btnSelect");
+                Assert.Equal("48000", s.cell("grdList_keshi", 0, "keshi_gaku"));
+                Assert.Equal("33000", s.cell("grdList_keshi", 1, "keshi_gaku"));
+                Assert.Equal("0", s.field("sashihiki"));
+            }
+        }
+
+        [Fact]
+        public void emptiedAmountCountsAsEmpty()
+        {
+            using (Screen s = new Screen().open(new BASV0242()))
+            {
+                s.type("sir_cd", "1002");
+                s.edit("grdList_kbn", 0, "syukin_gaku", "30000");
+                s.edit("grdList_kbn", 0, "futan_flg", true);
+                s.edit("grdList_kbn", 1, "syukin_gaku", "500");
+                s.edit("grdList_kbn", 0, "syukin_gaku", "");
+                Assert.Equal("500", s.field("total_gaku"));
+                Assert.Equal("0", s.field("futan_gaku"));
+                s.press("btnF10");
+                string no = s.field("syukin_no");
+                Assert.Equal("02:500", Screen.scalar("select string_agg(syukin_kbn || ':' || syukin_gaku, ',') from t_syukin_kbn"
+                    + " where syukin_no = @no::integer", "no", no));
+                Screen.sql("select delete_syukin(@no::integer)", "no", no);
+            }
+        }
+
+        [Fact]
+        public void rowsAreReplacedWhileACellIsInEdit()
+        {
+            using (Screen s = new Screen().open(new BASV0242()))
+            {
+                s.cellKey("grdList_kbn", 0, "syukin_gaku", Keys.F2);
+                s.cellKey("grdList_kbn", 0, "syukin_gaku", Keys.Escape);
+                s.press("btnUpdate");
+                s.type("syukin_no", "1");
+                s.key(Keys.F1);
+                Assert.Equal("50000", s.field("total_gaku"));
+
+                s.press("btnCreate");
+                s.type("sir_cd", "1002");
+                Assert.Equal("2", s.field("lbl_listCount"));
+                s.cellKey("grdList_kbn", 0, "syukin_gaku", Keys.F2);
+                s.key(Keys.F3);
+                Assert.Equal(5, s.grid("grdList_kbn").Rows.Count);
+                Assert.Null(s.grid("grdList_kbn").EditingControl);
+                Assert.Equal("0", s.field("lbl_listCount"));
             }
         }
 

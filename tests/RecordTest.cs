@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using System.Reflection;
 using System.Windows.Forms;
 using torrelio;
 using Xunit;
@@ -20,10 +19,7 @@ namespace tests
         private static void pressEnterIn(Screen s, string field)
         {
             s.form.ActiveControl = s.control<Control>(field);
-            Message msg = new Message();
-            typeof(RegistMainteForm).GetMethod("ProcessCmdKey", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(s.form, new object[] { msg, Keys.Enter });
-            Application.DoEvents();
+            s.key(Keys.Enter);
         }
 
         [Fact]
@@ -44,6 +40,29 @@ namespace tests
                 Assert.Equal("12345", Screen.scalar("select total_gaku from t_syukin where syukin_no = @no::integer", "no", no));
                 Assert.Equal("001", Screen.scalar("select tan_cd from t_syukin where syukin_no = @no::integer", "no", no));
                 Screen.sql("select delete_syukin(@no::integer)", "no", no);
+            }
+        }
+
+        [Fact]
+        public void functionKeyCommitsWhatIsBeingTyped()
+        {
+            using (Screen s = new Screen().open(new BASV0240()))
+            {
+                s.type("sir_cd", "1002");
+                s.typeWithoutLeaving("syukin_gaku", "1000");
+                s.key(Keys.F10);
+                Assert.Equal(new[] { "COMMON_01", "COMMON_02" }, s.asked);
+                string no = s.field("syukin_no");
+                Assert.Equal("1000", Screen.scalar("select total_gaku from t_syukin where syukin_no = @no::integer", "no", no));
+                Screen.sql("select delete_syukin(@no::integer)", "no", no);
+            }
+            using (Screen s = new Screen().open(new BASV0242()))
+            {
+                s.answers["COMMON_04"] = DialogResult.No;
+                s.editWithoutLeaving("grdList_kbn", 0, "syukin_gaku", "7000");
+                s.key(Keys.F12);
+                Assert.Equal(new[] { "COMMON_04" }, s.asked);
+                Assert.Equal("7000", s.field("total_gaku"));
             }
         }
 
@@ -174,6 +193,24 @@ namespace tests
                 Assert.Equal("分割", s.field("biko"));
                 Assert.Equal("23000", s.cell("grdList_kbn", 1, "syukin_gaku"));
             }
+            Screen.sql("select delete_syukin(@no::integer)", "no", no);
+        }
+
+        [Fact]
+        public void savingOnBasv0240KeepsTheFieldsItDoesNotHave()
+        {
+            string no = Screen.scalar("select save_syukin(@data::jsonb)", "data",
+                "{\"fields\":{\"sir_cd\":\"1002\",\"input_ymd\":\"2026/12/01\",\"eig_cd\":\"01\",\"tegata_no\":\"T-1\",\"biko\":\"メモ\"}}");
+            using (Screen s = new Screen().open(new BASV0240(), new Hashtable { { "syukin_no", no } }))
+            {
+                s.type("syukin_kbn", "02");
+                s.type("syukin_gaku", "40000");
+                s.type("biko", "");
+                s.press("btnF10");
+                Assert.Equal(new[] { "COMMON_01", "COMMON_02" }, s.asked);
+            }
+            Assert.Equal("2026-12-01/01/T-1/02/40000/-", Screen.scalar("select input_ymd || '/' || eig_cd || '/' || tegata_no || '/' || syukin_kbn"
+                + " || '/' || total_gaku || '/' || coalesce(biko, '-') from t_syukin where syukin_no = @no::integer", "no", no));
             Screen.sql("select delete_syukin(@no::integer)", "no", no);
         }
 

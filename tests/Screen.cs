@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Reflection;
 using System.Windows.Forms;
 using torrelio;
 using Xunit;
@@ -60,6 +61,31 @@ namespace tests
             control<BaseTextBox>(name).commitValue(value);
         }
 
+        /// <summary>入力して、項目を離れずにいる</summary>
+        public void typeWithoutLeaving(string name, string value)
+        {
+            form.ActiveControl = control<Control>(name);
+            control<BaseTextBox>(name).Text = value;
+        }
+
+        /// <summary>画面でキーを押す（ファンクションキー・Enter）</summary>
+        public void key(Keys keyData)
+        {
+            typeof(RegistMainteForm).GetMethod("ProcessCmdKey", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(form, new object[] { new Message(), keyData });
+            Application.DoEvents();
+        }
+
+        /// <summary>グリッドのセルでキーを押す（F2 で編集、Esc で取消）</summary>
+        public void cellKey(string gridName, int row, string col, Keys keyData)
+        {
+            BaseGrid g = grid(gridName);
+            g.CurrentCell = g.Rows[row].Cells[col];
+            typeof(DataGridView).GetMethod("ProcessDataGridViewKey", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(g, new object[] { new KeyEventArgs(keyData) });
+            Application.DoEvents();
+        }
+
         public void press(string button)
         {
             control<Button>(button).PerformClick();
@@ -70,6 +96,14 @@ namespace tests
 
         /// <summary>セルを編集する（チェックは値を入れて確定）</summary>
         public void edit(string gridName, int row, string col, object value)
+        {
+            editWithoutLeaving(gridName, row, col, value);
+            grid(gridName).EndEdit();
+            Application.DoEvents();
+        }
+
+        /// <summary>セルに入力して、編集中のままにする</summary>
+        public void editWithoutLeaving(string gridName, int row, string col, object value)
         {
             BaseGrid g = grid(gridName);
             g.CurrentCell = g.Rows[row].Cells[col];
@@ -83,8 +117,6 @@ namespace tests
                 ((IDataGridViewEditingCell)g.CurrentCell).EditingCellFormattedValue = value;
                 ((IDataGridViewEditingCell)g.CurrentCell).EditingCellValueChanged = true;
             }
-            g.EndEdit();
-            Application.DoEvents();
         }
 
         public string cell(string gridName, int row, string col)

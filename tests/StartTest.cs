@@ -69,7 +69,7 @@ namespace tests
                 Assert.True(s.logic.getFieldVisible("kon_keshi_zan"));
                 Assert.True(s.grid("grdList_keshi").Columns["kon_keshi_zan"].Visible);
                 Assert.Equal(130 - 30, s.grid("grdList_kbn").Columns["biko"].Width);
-                Assert.Equal(130 + 30 - 100, s.grid("grdList_keshi").Columns["biko1"].Width);
+                Assert.Equal(170 + 30 - 100, s.grid("grdList_keshi").Columns["biko1"].Width);
                 Assert.Equal(445 - 30, s.control<SplitContainer>("splitContainer1").SplitterDistance);
                 Assert.Equal(s.field("tegata_ymd_label"), s.control<BaseTextBox>("tegata_ymd").FieldTitle);
             }
@@ -109,6 +109,7 @@ namespace tests
         [InlineData("BASV0240", "999", "SYSTEM_01")]
         [InlineData("BASV9999", "001", "SYSTEM_02")]
         [InlineData("BaseGrid", "001", "SYSTEM_02")]
+        [InlineData("RegistMainteForm", "001", "SYSTEM_02")]
         public void wrongStartEndsWithAMessage(string screen, string staff, string message)
         {
             using (Screen s = new Screen())
