@@ -23,7 +23,7 @@ dotnet build tests/tests.csproj -nologo -v q
 packages=$(dotnet nuget locals global-packages --list | sed 's/^global-packages: //')
 runner="$packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
 status=0
-xvfb-run -a -s "-screen 0 1280x1024x24" mono "$runner" tests/bin/Debug/net48/tests.dll -noshadow | tee /tmp/torrelio-tests.log || status=$?
+xvfb-run -a -s "-screen 0 1280x1024x24" mono "$runner" tests/bin/Debug/net48/tests.dll -noshadow -maxthreads 1 | tee /tmp/torrelio-tests.log || status=$?
 grep -o "Total: [0-9]*, Errors: [0-9]*, Failed: [0-9]*" /tmp/torrelio-tests.log | tail -1 \
     | awk -F'[:,] *' '{ printf "tests: %d passed, %d failed\n", $2 - $4 - $6, $4 + $6 }'
 exit $status

@@ -160,8 +160,10 @@ begin
             values (no, r->>'syukin_kbn', (r->>'syukin_gaku')::numeric, coalesce(nullif(r->>'futan_flg', ''), '0'), r->>'biko');
         end if;
     end loop;
+    -- 消込明細は仕入No.の無い（買掛の）支払だけ。仕入No.の支払はその伝票への支払に数える。
+    -- 消込額のある行を残す（チェックで入った額も、打ち込んだ額も）。
     for r in select * from jsonb_array_elements(coalesce(p->'grids'->'grdList_keshi', '[]')) loop
-        if r->>'select_flg' = '1' and coalesce(nullif(r->>'keshi_gaku', ''), '0')::numeric <> 0 then
+        if f.sir_no is null and coalesce(nullif(r->>'keshi_gaku', ''), '0')::numeric <> 0 then
             insert into t_syukin_keshi (syukin_no, sir_no, keshi_gaku)
             values (no, (r->>'sir_no')::integer, (r->>'keshi_gaku')::numeric);
         end if;

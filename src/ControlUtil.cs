@@ -45,11 +45,11 @@ namespace torrelio
             return value;
         }
 
-        /// <summary>日付：20261214 や 2026-12-14 を固定長の 2026/12/14 にする</summary>
+        /// <summary>日付：20261214、261214 や 2026-12-14 を固定長の 2026/12/14 にする</summary>
         public static string formatDate(string value)
         {
             DateTime d;
-            string[] formats = { "yyyyMMdd", "yyyy/M/d", "yyyy-M-d" };
+            string[] formats = { "yyyyMMdd", "yyMMdd", "yyyy/M/d", "yyyy-M-d" };
             if (DateTime.TryParseExact(value.Trim(), formats, CultureInfo.InvariantCulture, DateTimeStyles.None, out d))
             {
                 return d.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture);

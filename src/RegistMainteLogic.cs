@@ -24,6 +24,8 @@ namespace torrelio
         private Hashtable sessionLocal = new Hashtable();
         private bool changeFlg = false;
         private bool updateMode = false;
+        /// <summary>search() で読み込んだレコードのキー（修正モードの登録・削除はこのレコード）</summary>
+        private string loadedKey = "";
         private BaseTextBox lastFocusedField;
         /// <summary>画面定義どおりの読取専用（ロックの解除で戻す）</summary>
         private Hashtable designReadOnly = new Hashtable();
@@ -437,9 +439,10 @@ namespace torrelio
 
         //******************************************************************
         // 呼出・登録・削除・クリア・終了
-        /// <summary>キー項目の値でレコードを読み、項目とグリッドに出す</summary>
+        /// <summary>変更があれば破棄してよいか問い、キー項目の値でレコードを読んで項目とグリッドに出す</summary>
         public void search()
         {
+            if (!confirmLost()) return;
             string key = getFieldString(definition.key);
             setSessionLocalString(definition.key, key);
             ArrayList rows = selectScriptList("search");
@@ -450,6 +453,7 @@ namespace torrelio
                 return;
             }
             clearFields();
+            loadedKey = key;
             foreach (DictionaryEntry entry in (Hashtable)rows[0])
             {
                 if (thisForm.getControl((string)entry.Key) != null) setFieldString((string)entry.Key, (string)entry.Value);
@@ -469,6 +473,8 @@ namespace torrelio
         {
             if (!checkPrepareSaveCustom()) return;
             if (MessageUtil.showMessage("COMMON_01") != DialogResult.Yes) return;
+            // キー項目に打っただけの番号へは登録しない
+            if (updateMode) setFieldString(definition.key, loadedKey);
             if (useStoredProc())
             {
                 setSessionLocalString("data", toJson());
@@ -551,11 +557,11 @@ namespace torrelio
             return q.Append('"').ToString();
         }
 
-        /// <summary>Shift+F10 削除：確認のあと削除スクリプトを実行してクリアする</summary>
+        /// <summary>Shift+F10 削除：確認のあと読み込んだレコードを削除スクリプトで消してクリアする</summary>
         public void delete()
         {
             if (MessageUtil.showMessage("COMMON_03") != DialogResult.Yes) return;
-            setSessionLocalString(definition.key, getFieldString(definition.key));
+            setSessionLocalString(definition.key, loadedKey);
             if (!updateScriptCommit("delete")) return;
             MessageUtil.showMessage("COMMON_07");
             modeNew();
@@ -579,7 +585,8 @@ namespace torrelio
         {
             try
             {
-                setChangeFlg(true);
+                // 修正モードのキーは呼び出す値で、レコードの変更ではない
+                if (!isKeyField(box)) setChangeFlg(true);
                 foreach (XmlElement ev in definition.getTriggeredEvents(box.Name)) runEvent(ev);
             }
             catch (Exception e)

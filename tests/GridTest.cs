@@ -237,7 +237,7 @@ namespace tests
                 Assert.Equal(new[] { "BASV0242_01" }, s.asked);
                 s.asked.Clear();
                 s.edit("grdList_keshi", 0, "select_flg", true);
-                s.edit("grdList_keshi", 1, "select_flg", true);
+                s.edit("grdList_keshi", 1, "keshi_gaku", "2000");
                 s.press("btnF10");
                 Assert.Equal(new[] { "COMMON_01", "COMMON_02" }, s.asked);
                 string no = s.field("syukin_no");
@@ -250,6 +250,9 @@ namespace tests
                     Assert.Equal("48000", r.cell("grdList_keshi", 0, "keshi_gaku"));
                     Assert.Equal("2000", r.cell("grdList_keshi", 1, "keshi_gaku"));
                     Assert.Equal("0", r.field("sashihiki"));
+                    r.type("sir_no", "100004");
+                    r.press("btnF10");
+                    Assert.Equal("0", Screen.scalar("select count(*) from t_syukin_keshi where syukin_no = @no::integer", "no", no));
                 }
                 Screen.sql("select delete_syukin(@no::integer)", "no", no);
             }

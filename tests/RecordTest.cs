@@ -81,7 +81,7 @@ namespace tests
             {
                 s.answers["BASV0240_02"] = DialogResult.No;
                 s.type("sir_cd", "1002");
-                s.type("syukin_ymd", "20261130");
+                s.type("syukin_ymd", "261130");
                 s.press("btnF10");
                 Assert.Equal(new[] { "BASV0240_02" }, s.asked);
                 s.asked.Clear();
@@ -111,9 +111,14 @@ namespace tests
                 Assert.Equal("2026/11/28", s.field("syukin_ymd"));
                 Assert.False(s.control<Control>("sir_cd").Enabled);
 
+                s.type("biko", "メモ");
+                s.answers["COMMON_04"] = DialogResult.No;
                 s.type("syukin_no", "999");
                 s.press("btnF01");
-                Assert.Equal(new[] { "COMMON_05" }, s.asked);
+                Assert.Equal("メモ", s.field("biko"));
+                s.answers["COMMON_04"] = DialogResult.Yes;
+                s.press("btnF01");
+                Assert.Equal(new[] { "COMMON_04", "COMMON_04", "COMMON_05" }, s.asked);
             }
             using (Screen s = new Screen().open(new BASV0242(), new Hashtable { { "syukin_no", "2" } }))
             {
@@ -167,6 +172,7 @@ namespace tests
             {
                 s.type("biko", "変更しました");
                 s.type("tesuryo", "440");
+                s.type("syukin_no", "2");
                 s.press("btnF10");
                 Assert.Equal(new[] { "COMMON_01", "COMMON_02" }, s.asked);
             }
@@ -235,6 +241,7 @@ namespace tests
                 s.press("btnSF10");
                 Assert.NotNull(Screen.scalar("select syukin_no from t_syukin where syukin_no = @no::integer", "no", no));
                 s.answers["COMMON_03"] = DialogResult.Yes;
+                s.type("syukin_no", "2");
                 s.press("btnSF10");
                 Assert.Null(Screen.scalar("select syukin_no from t_syukin where syukin_no = @no::integer", "no", no));
             }
