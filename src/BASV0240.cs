@@ -77,7 +77,7 @@ namespace torrelio
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void BASV0230_Dispatch(object sender, DispatchEventArgs e)
+        private void BASV0240_Dispatch(object sender, DispatchEventArgs e)
         {
             // All dispatched events go to the logic class. Any exception it throws is passed to
             // parseError instead of leaving the event handler.
@@ -1342,7 +1342,7 @@ namespace torrelio
             this.Controls.Add(this.syukin_gaku);
             this.Name = "BASV0240";
             this.Text = "支払処理";
-            this.Dispatch += new torrelio.BaseForm.DispatchEventHandler(this.BASV0230_Dispatch);
+            this.Dispatch += new torrelio.BaseForm.DispatchEventHandler(this.BASV0240_Dispatch);
             this.Controls.SetChildIndex(this.btnUpdate, 0);
             this.Controls.SetChildIndex(this.btnCreate, 0);
             this.Controls.SetChildIndex(this.btnCopy, 0);
