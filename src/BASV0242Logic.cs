@@ -205,10 +205,10 @@ namespace torrelio
             decimal sa = sirGaku - tsudoGaku - totalGaku;
             if (sa < 0) {
                 setFieldString("maebaraikin", (-sa).ToString());
-                setFieldString("kaikakekin", 0.ToString());
+                setFieldString("kaikakekin", "0");
             }
             else {
-                setFieldString("maebaraikin", 0.ToString());
+                setFieldString("maebaraikin", "0");
                 setFieldString("kaikakekin", sa.ToString());
             }
         }
